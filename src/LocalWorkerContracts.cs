@@ -30,3 +30,13 @@ public sealed record UploadTicket(
     DateTimeOffset ExpiresAt);
 
 public sealed record DesktopCompletionRequest(AttemptLease Lease, ArtifactReceipt Artifact);
+
+/// <summary>
+/// The lease a worker holds on one job attempt; Fence tells a superseded attempt from the current one.
+/// </summary>
+public sealed record AttemptLease(Guid JobId, Guid AttemptId, long Fence);
+
+/// <summary>
+/// What the upload granted by an UploadTicket stored: its length and SHA-256 digest.
+/// </summary>
+public sealed record ArtifactReceipt(Guid UploadId, long Length, string Sha256);

@@ -8,6 +8,16 @@ public sealed record PaymentCheckout(Guid PaymentId, string State, Uri RedirectU
 /// <summary>Bounded reversal request. Idempotency is the immutable local refund-transaction identity.</summary>
 public sealed record RefundRequest(Guid PaymentId, Guid IdempotencyKey, string Reason);
 
+/// <summary>Provider-verified payment, as read back from the provider; the refund's counterpart without a refund id.</summary>
+public sealed record VerifiedPayment(
+    string Provider,
+    string Environment,
+    string ProviderPaymentId,
+    Guid PaymentId,
+    Guid AccountId,
+    Money Amount,
+    DateTimeOffset OccurredAt);
+
 /// <summary>In-memory success proof. Credit is still the downstream caller's authenticated/idempotent responsibility.</summary>
 public sealed record VerifiedRefund(
     string Provider,

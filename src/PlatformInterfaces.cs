@@ -5,3 +5,7 @@ public interface IPaymentAdapter{Task<PaymentCheckout> CreateAsync(Guid accountI
 public interface IBrokerTokenValidator{Task<VerifiedIdentity> ValidateAsync(string token,string expectedProvider,string expectedNonce,CancellationToken cancellationToken);}
 /// <summary>Account persistence boundary.</summary>
 public interface IAccountStore{Task<AccountProfile> ResolveAsync(VerifiedIdentity identity,CancellationToken cancellationToken);Task<AccountProfile> ReadAsync(Guid accountId,CancellationToken cancellationToken);}
+/// <summary>Identity that a broker token proved: the provider and its subject.</summary>
+public sealed record VerifiedIdentity(string Provider,string Subject);
+/// <summary>Account that an identity resolves to.</summary>
+public sealed record AccountProfile(Guid AccountId);

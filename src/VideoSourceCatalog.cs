@@ -22,3 +22,5 @@ public static class VideoSourceCatalog {
     /// </summary>
     private static VideoSourceDefinition[] Load(){using Stream input=typeof(VideoSourceCatalog).Assembly.GetManifestResourceStream("VideoGrabber.VideoSources")??throw new InvalidOperationException("video_source_catalog_missing");return JsonSerializer.Deserialize<VideoSourceDefinition[]>(input,new JsonSerializerOptions(JsonSerializerDefaults.Web))??throw new InvalidOperationException("video_source_catalog_invalid");}
 }
+/// <summary>One provider: its page hosts and the hosts its media may come from.</summary>
+public sealed record VideoSourceDefinition(string Id,string[] Hosts,string[] MediaHosts);
