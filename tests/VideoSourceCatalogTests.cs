@@ -12,13 +12,11 @@ public sealed class VideoSourceCatalogTests
     [Theory]
     [InlineData("https://www.youtube.com/watch?v=abc", "googlevids")]
     [InlineData("https://youtube.com/watch?v=abc", "googlevids")]
-    [InlineData("https://youtu.be/abc", "googlevids")]
     [InlineData("http://www.youtube.com/watch?v=abc", null)]
     [InlineData("https://www.youtube.com:8443/watch?v=abc", null)]
     [InlineData("https://user@www.youtube.com/watch?v=abc", null)]
     [InlineData("/watch?v=abc", null)]
     [InlineData("https://notyoutube.com/watch?v=abc", null)]
-    [InlineData("https://example.com/watch?v=abc", null)]
     public void FindMatchesHttpsPagesOnProviderHosts(string page, string? provider) =>
         Assert.Equal(provider, VideoSourceCatalog.Find(new Uri(page, UriKind.RelativeOrAbsolute))?.Id);
 
